@@ -365,6 +365,7 @@ namespace DL500Settings
                   string.Format("{0} {1}", numJobs, _myString.Get("JobsPrinting"));
                 labelX_PrinterMainStatus.ForeColor = Color.Orange;
                 labelX_ErrorRemedy.Visible = false;
+                buttonX_CancelPrintJobs.Visible = true;
                 return;
             }
             else
@@ -689,11 +690,11 @@ namespace DL500Settings
                 // 1024 bytes shows KB, and smaller sizes show raw bytes.
                 if (job.JobSize >= 1024 * 1024)
                 {
-                    sizeStr = string.Format("{0:F1} MB", job.JobSize / (1024 * 1024));
+                    sizeStr = string.Format("{0:F1} MB", job.JobSize / (1024.0 * 1024));
                 }
                 else if (job.JobSize >= 1024)
 		        {
-                    sizeStr = string.Format("{0:F1} KB", job.JobSize / 1024);
+                    sizeStr = string.Format("{0:F1} KB", job.JobSize / 1024.0);
                 }
 		        else
 		        {
