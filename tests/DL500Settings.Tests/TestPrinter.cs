@@ -32,7 +32,7 @@ namespace DL500Settings.Tests
         public readonly string Dir;
         public readonly string Folder;
         public readonly List<string> Messages = new List<string>();
-        private readonly List<Form> _forms = new List<Form>();
+        private readonly List<Form1> _forms = new List<Form1>();
 
         public TestPrinter()
         {
@@ -123,6 +123,7 @@ namespace DL500Settings.Tests
 
         /// <summary>
         /// Creates and shows the main window as Program.Main does, and lets its first timer tick run.
+        /// What the window sent while it opened is dropped, so that Received holds what follows.
         /// </summary>
         public Form1 OpenMainWindow()
         {
@@ -131,6 +132,7 @@ namespace DL500Settings.Tests
             _forms.Add(form);
             form.Show();
             Pump(300);
+            File.Delete(Path.Combine(Folder, "received.log"));
             return form;
         }
 
@@ -150,6 +152,20 @@ namespace DL500Settings.Tests
         public static T Get<T>(Form form, string name)
         {
             return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        /// <summary>
+        /// Posts a window message to the form through Mono's own message queue, as another window
+        /// would, and lets the form handle it.
+        /// </summary>
+        public static void PostMessage(Form form, int message)
+        {
+            Type msg = typeof(Form).Assembly.GetType("System.Windows.Forms.Msg");
+            typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUI")
+                .GetMethod("PostMessage", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Static, null,
+                    new[] { typeof(IntPtr), msg, typeof(IntPtr), typeof(IntPtr) }, null)
+                .Invoke(null, new object[] { form.Handle, Enum.ToObject(msg, message), IntPtr.Zero, IntPtr.Zero });
+            Pump(200);
         }
 
         /// <summary>
@@ -201,8 +217,9 @@ namespace DL500Settings.Tests
 
         public void Dispose()
         {
-            foreach (Form form in _forms)
+            foreach (Form1 form in _forms)
             {
+                Application.ThreadException -= Get<ThreadExceptionHandler>(form, "_crashHandler").Application_ThreadException;
                 form.Dispose();
             }
             Application.DoEvents();
