@@ -1156,7 +1156,7 @@ namespace DL500Settings
             }
             else
             {
-                _trace.LogError("Cannot Clear Media Override for invalid MediaType " + mediaType.ToString(CultureInfo.InvariantCulture));
+                _trace.LogError("Cannot Set Media Override for invalid MediaType " + mediaType.ToString(CultureInfo.InvariantCulture));
             }
 
             return fSuccess;
