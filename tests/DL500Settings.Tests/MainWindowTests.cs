@@ -344,7 +344,7 @@ namespace DL500Settings.Tests
                 IntegerInput speed = Get<IntegerInput>(form, "integerInput_PrintSpeed");
                 ButtonX save = Get<ButtonX>(form, "buttonX_SaveMediaOverrides");
                 ButtonX clear = Get<ButtonX>(form, "buttonX_ClearOverrides");
-                Assert.Equal("(5)  1000;40;Polyester 2x1", Text(form, "labelX_MediaTypeValue").TrimEnd('\0'));
+                Assert.Equal("(5)  1000;40;Polyester 2x1", Text(form, "labelX_MediaTypeValue").TrimEnd());
                 Assert.Equal(60, speed.Value);
                 Assert.False(save.Visible);
                 Assert.False(clear.Visible);
