@@ -26,8 +26,7 @@ namespace DL500Settings.Tests
         /// Status block offsets, as DL500Status's header comment gives them.
         /// </summary>
         public const int SysError = 24, CoverFlag = 26, BusyFlag = 27, CoreChipPresent = 28, MediaType = 29,
-            VacuumStatus = 30, OutputDestination = 31, TofOffset = 36, HorizontalOffset = 37,
-            MediaLengthRemain = 46, PresentDistance = 48, ControlBits = 85, ProductionData = 86;
+            VacuumStatus = 30, TofOffset = 36, MediaLengthRemain = 46, ProductionData = 86;
 
         public readonly string Dir;
         public readonly string Folder;
