@@ -5,7 +5,9 @@
  */
 using System;
 using System.Drawing;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
+using PushButtonState = System.Windows.Forms.VisualStyles.PushButtonState;
 
 namespace DevComponents.DotNetBar
 {
@@ -48,7 +50,8 @@ namespace DevComponents.DotNetBar
     }
 
     /// <summary>
-    /// A push button with a tooltip. A caption's &lt;b&gt; and &lt;u&gt; markup shows as it is.
+    /// A push button with a tooltip. A caption in &lt;b&gt; and &lt;u&gt; markup shows its plain words in
+    /// bold and underlined; Text keeps the markup as set.
     /// </summary>
     public class ButtonX : Button
     {
@@ -94,6 +97,32 @@ namespace DevComponents.DotNetBar
         {
             get { return ForeColor; }
             set { ForeColor = value; }
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            string words = Regex.Replace(Text, "</?[bu]>", "");
+            if (words == Text)
+            {
+                base.OnPaint(e);
+                return;
+            }
+            FontStyle style = Font.Style;
+            if (Text.Contains("<b>"))
+            {
+                style |= FontStyle.Bold;
+            }
+            if (Text.Contains("<u>"))
+            {
+                style |= FontStyle.Underline;
+            }
+            ButtonRenderer.DrawParentBackground(e.Graphics, ClientRectangle, this);
+            ButtonRenderer.DrawButton(e.Graphics, ClientRectangle, Enabled ? PushButtonState.Normal : PushButtonState.Disabled);
+            using (Font font = new Font(Font, style))
+            {
+                TextRenderer.DrawText(e.Graphics, words, font, ClientRectangle, ForeColor,
+                    (TextAlign == ContentAlignment.MiddleLeft ? TextFormatFlags.Left : TextFormatFlags.HorizontalCenter) | TextFormatFlags.VerticalCenter);
+            }
         }
 
         protected override void Dispose(bool disposing)

@@ -24,11 +24,13 @@ namespace DevComponents.Editors
     /// <summary>
     /// An int editor. Value stays within MinValue and MaxValue (the whole int range until they are
     /// set; setting either clamps the value again), and ValueChanged follows every change, the
-    /// user's or the code's. IsEmpty = true blanks the text until a value is set or typed again.
+    /// user's or the code's. A number typed into the editor becomes its Value at once, the text kept
+    /// as typed. IsEmpty = true blanks the text until a value is set or typed again.
     /// </summary>
     public class IntegerInput : NumericUpDown
     {
         private bool _isEmpty;
+        private bool _committingText;
         private eHorizontalAlignment _inputHorizontalAlignment;
 
         public IntegerInput()
@@ -142,6 +144,10 @@ namespace DevComponents.Editors
 
         protected override void UpdateEditText()
         {
+            if (_committingText)
+            {
+                return;
+            }
             if (_isEmpty)
             {
                 Text = "";
@@ -154,7 +160,14 @@ namespace DevComponents.Editors
 
         protected override void OnTextBoxTextChanged(object source, EventArgs e)
         {
-            if (Text.Length > 0)
+            int typed;
+            if (!_committingText && int.TryParse(Text, out typed))
+            {
+                _committingText = true;
+                Value = typed;
+                _committingText = false;
+            }
+            else if (Text.Length > 0)
             {
                 _isEmpty = false;
             }

@@ -252,8 +252,8 @@ namespace DL500Settings.Tests
                 Assert.Equal(120, Get<IntegerInput>(form, "integerInput_PresentDistance").Value);
                 Assert.False(Get<ButtonX>(form, "buttonX_SaveOffsets").Visible);
 
-                Get<IntegerInput>(form, "integerInput_OffsetTOF").Value = -3;
-                Get<IntegerInput>(form, "integerInput_PresentDistance").Value = 200;
+                Get<IntegerInput>(form, "integerInput_OffsetTOF").Text = "-3";
+                Get<IntegerInput>(form, "integerInput_PresentDistance").Text = "200";
                 Get<ButtonX>(form, "buttonX_SaveOffsets").PerformClick();
 
                 Assert.Equal(new[] { "1B04000001FD001D", "1B0400020200C8EB" }, printer.Received());
