@@ -4,6 +4,7 @@
  */
 using System;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -366,7 +367,7 @@ namespace DL500Settings.Tests
         }
 
         [Fact]
-        public void Language_AChoiceIsSavedAndItsCultureApplied()
+        public void Language_AChoiceIsSavedItsCultureAppliedAndTheCaptionsReloaded()
         {
             using (TestPrinter printer = new TestPrinter())
             {
@@ -380,7 +381,12 @@ namespace DL500Settings.Tests
 
                 Assert.Equal((int)Languages.German, Settings.Default.Language);
                 Assert.Equal("de-DE", Thread.CurrentThread.CurrentUICulture.Name);
-                Assert.Equal("Status", Get<SuperTabItem>(form, "superTabItem_Status").Text);
+                Assert.Equal("Einstellungen", Get<SuperTabItem>(form, "superTabItem_Preferences").Text);
+                Assert.Equal("Bereit", Text(form, "labelX_PrinterMainStatus"));
+
+                Thread.CurrentThread.CurrentUICulture = CultureInfo.InvariantCulture;
+                Settings.Default.Reload();
+                Assert.Equal("Bereit", Text(printer.OpenMainWindow(), "labelX_PrinterMainStatus"));
             }
         }
 
