@@ -585,8 +585,8 @@ namespace DL500Settings
 			sReport += string.Format("{0,-20} {1,-10}\n", "No Smoke Rolls:", _statusDL500.TotalNoSmokeHubs);
 			sReport += string.Format("{0,-20} {1,-10}", "Smoke Labels:", _statusDL500.TotalSmokeyPrints);
 			sReport += string.Format("{0,-20} {1,-10}\n", "Smoke Rolls:", _statusDL500.TotalSmokeyHubs);
-            // The stored counter is multiplied by 65536 before it is printed.
-            sReport += string.Format("{0,-20} {1,-10}\n", "Total Dots Fired:", _statusDL500.TotalDotsFired * 65536);
+            // The stored counter is multiplied by 65536, in 64 bits, before it is printed.
+            sReport += string.Format("{0,-20} {1,-10}\n", "Total Dots Fired:", (ulong)_statusDL500.TotalDotsFired * 65536);
 
 
             sReport += string.Format("{0,-20} {1,-10}\n", "Total Labels:", _statusDL500.TotalPrinted);

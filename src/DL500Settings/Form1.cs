@@ -63,6 +63,11 @@ namespace DL500Settings
         /// </summary>
         private bool _fShowAsLabels;
         /// <summary>
+        /// Set by the Basic and Advanced buttons. The labels' visibility can't hold the choice,
+        /// because the print-job grid hides both labels while jobs are queued.
+        /// </summary>
+        private bool _fShowAdvanced;
+        /// <summary>
         /// Set by the offset editors' ValueChanged handlers, so buttonX_SaveOffsets_Click sends
         /// only the values that changed. The flags are cleared after saving and when the Offsets
         /// tab is clicked.
@@ -246,8 +251,9 @@ namespace DL500Settings
 
         private void buttonX_AdvancedStatus_Click(object sender, EventArgs e)
         {
-            // Switching views only flips which label is visible; UpdateUI_StatusTab reads that
-            // visibility to pick the text.
+            // Switching views flips which label is visible and keeps the choice for
+            // UpdateUI_StatusTab, which picks the text by it.
+            _fShowAdvanced = true;
             labelX_StatusBasic.Visible = false;
             labelX_StatusAdvanced.Visible = true;
             UpdateUI_StatusTab();
@@ -255,6 +261,7 @@ namespace DL500Settings
 
         private void buttonX_BasicStatus_Click(object sender, EventArgs e)
         {
+            _fShowAdvanced = false;
             labelX_StatusBasic.Visible = true;
             labelX_StatusAdvanced.Visible = false;
             UpdateUI_StatusTab();
@@ -734,11 +741,11 @@ namespace DL500Settings
             // finds pending jobs.
             dataGridViewX_PrintJob.Visible = false;
 
-            // The active view is read from the advanced label's visibility, which the Basic and
-            // Advanced buttons set. The active button's caption gets DotNetBar bold-underline
-            // markup.
-            if (labelX_StatusAdvanced.Visible == true)
+            // The active view is the one the Basic and Advanced buttons last chose. The active
+            // button's caption gets DotNetBar bold-underline markup.
+            if (_fShowAdvanced)
             {
+                labelX_StatusAdvanced.Visible = true;
                 labelX_StatusBasic.Visible = false;
                 buttonX_AdvancedStatus.Text = string.Format("<b><u>{0}</u></b>", _myString.Get("Advanced"));
                 buttonX_BasicStatus.Text = _myString.Get("Basic");
@@ -802,8 +809,9 @@ namespace DL500Settings
             try
             {
                 // Convert doubles from whatever the UI units are to inches
-                double labelHeight = ConvertToInches(Convert.ToDouble(textBoxX_LabelHeight.Text));
-                double labelSpacing = ConvertToInches(Convert.ToDouble(textBoxX_SpaceBetweenLabels.Text));
+                // Read in the invariant culture that ParseForUnits writes them in.
+                double labelHeight = ConvertToInches(Convert.ToDouble(textBoxX_LabelHeight.Text, CultureInfo.InvariantCulture));
+                double labelSpacing = ConvertToInches(Convert.ToDouble(textBoxX_SpaceBetweenLabels.Text, CultureInfo.InvariantCulture));
 
                 // Height must be positive, while spacing may be zero. Throwing reuses the catch
                 // block's restore-and-warn path.
@@ -1107,6 +1115,12 @@ namespace DL500Settings
             }
 
             UpdateUI_LabelsRemain();
+
+            // The collection and its jobs hold spooler handles; disposing it releases them all.
+            if (printJobs != null)
+            {
+                printJobs.Dispose();
+            }
 
             timer1.Interval = 2000;
         }

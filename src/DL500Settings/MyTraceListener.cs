@@ -71,7 +71,8 @@ namespace DL500Settings
                             
                 // Length is cut to whole kilobytes first, so the roll happens at 1025 KB:
                 // 1,049,599 bytes gives 1024 and is kept, while 1,049,600 gives 1025 and rolls.
-                if ((logFile.Length/1024) > 1024) // if bigger than a meg make a new file..
+                // A missing log has no length; the write below creates it.
+                if (logFile.Exists && (logFile.Length/1024) > 1024) // if bigger than a meg make a new file..
                 {
                     #region New Log
                     this.Close();  // it would be locked.. so we close it
@@ -108,9 +109,8 @@ namespace DL500Settings
                     {
                        // only happens in testing  - don't worry
                         String s = ex.Message;
-                        // If archiving or emptying fails, this message is dropped and the log
-                        // keeps its size, so the next call tries the roll again.
-                        return;
+                        // If archiving or emptying fails, the log keeps its size, so the next call
+                        // tries the roll again; this message is still written below.
                     }
                     #endregion
                 }

@@ -97,7 +97,12 @@ namespace DL500Settings
         public static int GetNumberOfPrintJobs(string printerName)
         {
             PrintJobInfoCollection printJobs = null;
-            return GetNumberOfPrintJobs(printerName, ref printJobs);
+            int numJobs = GetNumberOfPrintJobs(printerName, ref printJobs);
+            if (printJobs != null)
+            {
+                printJobs.Dispose();
+            }
+            return numJobs;
         }
 
         /// <summary>

@@ -19,7 +19,8 @@ namespace PELDELIN
             int len = Marshal.SizeOf(obj);
             byte[] byteArray = new byte[len];
             IntPtr pnt = Marshal.AllocHGlobal(len);
-            Marshal.StructureToPtr(obj, pnt, true);
+            // The new block holds no old structure, so there is nothing to delete first.
+            Marshal.StructureToPtr(obj, pnt, false);
             Marshal.Copy(pnt, byteArray, 0, len);
             Marshal.FreeHGlobal(pnt);
             return byteArray;

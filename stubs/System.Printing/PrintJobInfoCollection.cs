@@ -1,13 +1,13 @@
 /*
  * Stand-in for System.Printing.PrintJobInfoCollection: the jobs of a queue, read once when the
- * collection is made.
+ * collection is made. A job file is opened only while it is read, so Dispose has nothing to release.
  */
 using System.Collections;
 using System.Collections.Generic;
 
 namespace System.Printing
 {
-    public class PrintJobInfoCollection : IEnumerable<PrintSystemJobInfo>
+    public class PrintJobInfoCollection : IEnumerable<PrintSystemJobInfo>, IDisposable
     {
         private readonly IList<PrintSystemJobInfo> _jobs;
 
@@ -24,6 +24,10 @@ namespace System.Printing
         IEnumerator IEnumerable.GetEnumerator()
         {
             return GetEnumerator();
+        }
+
+        public void Dispose()
+        {
         }
     }
 }

@@ -431,6 +431,19 @@ namespace DL500Settings.Tests
                 Assert.Equal("Error: Invalid value. Enter a value from 0 to 24.", printer.Messages.Single());
                 Assert.Equal("2", Text(form, "textBoxX_LabelHeight"));
                 Assert.Equal(2.0, Settings.Default.LabelHeight);
+
+                CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+                try
+                {
+                    Get<TextBoxX>(form, "textBoxX_SpaceBetweenLabels").Text = "1.5";
+                    Get<ButtonX>(form, "buttonX_SetLabelSpacing").PerformClick();
+                    Assert.Equal(1.5, Settings.Default.SpaceBetweenLabels);
+                }
+                finally
+                {
+                    Thread.CurrentThread.CurrentCulture = culture;
+                }
             }
         }
 

@@ -20,7 +20,7 @@ namespace DL500Settings.Tests
     public class SupportTests
     {
         [Fact]
-        public void TraceListener_ZipsAndEmptiesALogPast1025KBBeforeWritingAndKeepsOneByteLess()
+        public void TraceListener_ZipsAndEmptiesALogPast1025KBBeforeWritingKeepsOneByteLessAndCreatesAMissingOne()
         {
             string dir = Path.Combine(Path.GetTempPath(), "dl500-log-" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
             Directory.CreateDirectory(dir);
@@ -45,6 +45,11 @@ namespace DL500Settings.Tests
                     zip.Entries.Single().Extract(archived);
                     Assert.Equal(old, archived.ToArray());
                 }
+
+                MyTraceListener fresh = new MyTraceListener(dir, "fresh.log");
+                fresh.WriteLine("line");
+                fresh.Close();
+                Assert.Equal("line" + Environment.NewLine, File.ReadAllText(dir + "fresh.log"));
             }
             finally
             {
