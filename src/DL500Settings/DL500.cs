@@ -105,10 +105,7 @@ namespace DL500Settings
 		public bool UpdateStatus()
 		{
 			int 			bytesRead=0;
-			byte[] 	bytesFromPrinter;
-    
-            bytesFromPrinter = new byte[144];
-			bytesRead = 0;
+			byte[] 	bytesFromPrinter = new byte[144];
 
 			try
 			{
@@ -450,11 +447,11 @@ namespace DL500Settings
             }
 
 			// Values 0 and 1 are mapped by name; any other value is reported as present and wait.
-			if (_statusDL500.OutputDestination == 0 )
+			if (_statusDL500.OutputDestination == (byte)OutputMode.DoNotPresent)
 			{ 
                 sReport += string.Format("{0,-30}", "Output Mode: NO PRESENT");
 			}
-			else if (_statusDL500.OutputDestination == 1) 
+			else if (_statusDL500.OutputDestination == (byte)OutputMode.PresentAfterDelay)
 			{
                 sReport += string.Format("{0,-30}", "Output Mode: DELAYED PRESENT");
 			}
@@ -465,11 +462,11 @@ namespace DL500Settings
 
             // UpdateStatus masks the mode to two bits, so only 2 and 3 reach the CONTINUOUS
             // branch.
-            if (_statusDL500.TofSensorMode == 0)
+            if (_statusDL500.TofSensorMode == (byte)SensorMode.Through)
             {
                 sReport += string.Format("{0,-30}\n", "Sensor Mode: THROUGH");
             }
-            else if (_statusDL500.TofSensorMode == 1)
+            else if (_statusDL500.TofSensorMode == (byte)SensorMode.Reflective)
             {
                 sReport += string.Format("{0,-30}\n", "Sensor Mode: REFLECTIVE");
             }
@@ -480,7 +477,7 @@ namespace DL500Settings
 
 			// The delay is stored in tenths of a second, so 25 prints as 2.5 seconds. It is shown
 			// only for delayed present.
-			if (_statusDL500.OutputDestination == 1) 
+			if (_statusDL500.OutputDestination == (byte)OutputMode.PresentAfterDelay)
 			{
 				double presentDelayInSeconds = _statusDL500.PresentDelay / 10.0;
 				sReport += string.Format("Present Delay: {0:F1} seconds\n", presentDelayInSeconds);
@@ -603,7 +600,7 @@ namespace DL500Settings
 		/// </summary>
 		public double GetStockRemainInches(int stockLengthUnits)
 		{
-            double inchesRemaining = ((double)stockLengthUnits) * 0.32;
+            double inchesRemaining = stockLengthUnits * 0.32;
             inchesRemaining -= DL500Settings.Properties.Settings.Default.MediaLengthToSubtract;
 
             if (inchesRemaining < 0.0)
@@ -666,8 +663,8 @@ namespace DL500Settings
         /// </summary>
         public string GetErrorString()
         {
-            string errorRementy = "";
-            string sError = GetErrorStringExt(ref errorRementy);
+            string errorRemedy = "";
+            string sError = GetErrorStringExt(ref errorRemedy);
             return sError;
         }
 
@@ -991,8 +988,8 @@ namespace DL500Settings
         /// </summary>
         internal void SetOffsetTOF(sbyte offsetTOF)
         {
-            const byte SYSYSTEM_VARIABLE_OFFSET_HORIZONTAL_TOF = 0;
-            SetSystemVariable(offsetTOF, SYSYSTEM_VARIABLE_OFFSET_HORIZONTAL_TOF);
+            const byte SYSTEM_VARIABLE_OFFSET_TOF = 0;
+            SetSystemVariable(offsetTOF, SYSTEM_VARIABLE_OFFSET_TOF);
         }
 
         internal void SetOffsetLeft(sbyte offsetLeft)
@@ -1311,7 +1308,7 @@ namespace DL500Settings
         /// </summary>
         internal bool IsBusy()
         {
-            bool fBusy = (_statusDL500.BusyFlag == 66) ? true : false;
+            bool fBusy = (_statusDL500.BusyFlag == 66);
             return fBusy;
         }
 
@@ -1320,7 +1317,7 @@ namespace DL500Settings
         /// </summary>
         internal bool IsPaused()
         {
-            bool fPaused = (_statusDL500.BusyFlag == 80 || _statusDL500.BusyFlag == 128) ? true : false;
+            bool fPaused = (_statusDL500.BusyFlag == 80 || _statusDL500.BusyFlag == 128);
             return fPaused;
         }
     }
