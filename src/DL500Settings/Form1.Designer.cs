@@ -1211,7 +1211,7 @@ namespace DL500Settings
             this.integerInput_PresentDelay.Size = new System.Drawing.Size(59, 29);
             this.integerInput_PresentDelay.TabIndex = 12;
             this.integerInput_PresentDelay.Visible = false;
-            this.integerInput_PresentDelay.ValueChanged += new System.EventHandler(this.integerInput_PresentTime_ValueChanged);
+            this.integerInput_PresentDelay.ValueChanged += new System.EventHandler(this.integerInput_PresentDelay_ValueChanged);
             // 
             // labelX_PresentAfterDelay
             // 

@@ -663,13 +663,11 @@ namespace DL500Settings
             {
                 // _dl500 converts the stock to inches, which are multiplied by 2.54 for cm.
                 // Example: 5 in gives "12.7" plus the cm unit, and F1 keeps one decimal.
-                string b = string.Format("{0:F1} {1}", _dl500.GetStockRemainInches(stockLength) * 2.54, _myString.Get("DL500_cm"));
-                return (b);
+                return string.Format("{0:F1} {1}", _dl500.GetStockRemainInches(stockLength) * 2.54, _myString.Get("DL500_cm"));
             }
             else
             {
-                string i = string.Format("{0:F1} {1}", _dl500.GetStockRemainInches(stockLength), _myString.Get("DL500_Inches"));
-                return (i);
+                return string.Format("{0:F1} {1}", _dl500.GetStockRemainInches(stockLength), _myString.Get("DL500_Inches"));
             }
 
         }
@@ -905,7 +903,7 @@ namespace DL500Settings
             buttonX_SaveOffsets.Visible = true;
         }
 
-        private void integerInput_PresentTime_ValueChanged(object sender, EventArgs e)
+        private void integerInput_PresentDelay_ValueChanged(object sender, EventArgs e)
         {
             // Changing the delay only reveals the output-mode Save button; nothing reaches the
             // printer until it is clicked.

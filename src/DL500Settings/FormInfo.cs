@@ -57,8 +57,8 @@ namespace DL500Settings
             }
             // The _K label carries the RIP DLL's version and the _U label the UI DLL's; these two
             // captions are fixed English text, not looked up.
-            labelX_DriverVersion_K.Text = "RIP Driver Version =  "+sRIPVersion.ToString();
-            labelX_DriverVersion_U.Text = "UI Driver Version =  " +sUIVersion.ToString();
+            labelX_DriverVersion_K.Text = "RIP Driver Version =  "+sRIPVersion;
+            labelX_DriverVersion_U.Text = "UI Driver Version =  " +sUIVersion;
             buttonX_supportLink.Text = _myString.Get("SupportLink");
             buttonX_Close.Text = _myString.Get("Close");
         }
