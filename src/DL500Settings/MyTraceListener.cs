@@ -84,8 +84,7 @@ namespace DL500Settings
                         // Uses the current culture's date and time text with '/' and ':' replaced
                         // by '-' and ';', which file names allow; e.g. 10:05:07 becomes 10;05;07.
                         string sTimeDate = DateTime.Now.ToString();
-                        String s2 = sTimeDate.Replace('/', '-');
-                        sTimeDate = s2.Replace(':', ';');
+                        sTimeDate = sTimeDate.Replace('/', '-').Replace(':', ';');
                          
                         String fileName = _sLogPath + sTimeDate + ".zip";
 
@@ -105,10 +104,9 @@ namespace DL500Settings
                         oldLog.Close();
 
                     }
-                    catch (Exception ex)
+                    catch (Exception)
                     {
                        // only happens in testing  - don't worry
-                        String s = ex.Message;
                         // If archiving or emptying fails, the log keeps its size, so the next call
                         // tries the roll again; this message is still written below.
                     }

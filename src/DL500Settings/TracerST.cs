@@ -45,7 +45,7 @@ namespace DL500Settings
 
             // The listener is built before the folder exists. It opens its file only on the first
             // write, so creating the directory afterwards is still in time.
-            MyTraceListener sTextWriterTraceListener = new MyTraceListener(sPathIn, sFileIn);
+            MyTraceListener traceListener = new MyTraceListener(sPathIn, sFileIn);
             // create paths if needed
             String sDir = "";
             try
@@ -62,8 +62,8 @@ namespace DL500Settings
                 }
 
                 // Adds the write time as an extra delimited field on each event.
-                sTextWriterTraceListener.TraceOutputOptions = TraceOptions.DateTime;
-                _trace.Listeners.Add(sTextWriterTraceListener);
+                traceListener.TraceOutputOptions = TraceOptions.DateTime;
+                _trace.Listeners.Add(traceListener);
             }
             catch (Exception e)
             {
