@@ -1,6 +1,6 @@
 /*
- * The rules the jobs rest on, through DL500 on a stand-in printer: error state and text, stock
- * remaining, the control byte, the host commands' bytes and the flash page 0 framing.
+ * The rules of DL500, on a stand-in printer: error state and text, stock remaining, the control
+ * byte, the host commands' bytes and the flash page 0 framing.
  */
 using System;
 using System.IO;

@@ -1,6 +1,7 @@
 /*
- * One test a job, through the main window as Program.Main opens it, on a stand-in printer made
- * from the sample printer (media type 5, 1500 units of stock, no error, present every label).
+ * The program's features, each through the main window as Program.Main opens it, on a stand-in
+ * printer made from the sample printer (media type 5, 1500 units of stock, no error, present every
+ * label).
  */
 using System;
 using System.Drawing;

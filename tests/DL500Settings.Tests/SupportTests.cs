@@ -1,6 +1,6 @@
 /*
- * The support code the jobs use: the trace log's roll-over and events, the struct and string
- * helpers of PELDELIN.Utility, the string table lookup and the choice of UI language.
+ * The support code: the trace log's roll-over and events, the struct and string helpers of
+ * PELDELIN.Utility, the string table lookup and the choice of UI language.
  */
 using System;
 using System.ComponentModel;
